@@ -101,6 +101,7 @@ namespace Xam_Graph {
 		public FrequencyDataModel() {
 			dTimer.Interval = new TimeSpan(0, 0, 0, 0, 1);
 			dTimer.Tick += dTimer_Tick;
+			dTimer.Start();
 
 			PopulateData();
 		}
