@@ -18,7 +18,7 @@ namespace Xam_Graph {
 		/// Holds one refresh rate per tick for the whole run and is never trimmed, so the low,
 		/// average and high figures cover every redraw so far.
 		/// </summary>
-		private List<double> lstMethodExecutionTimes = new List<double>();
+		private List<double> lstRefreshRates = new List<double>();
 
 		public MainWindow() {
 			InitializeComponent();
@@ -57,23 +57,23 @@ namespace Xam_Graph {
 			TimeSpan t = DateTime.Now - dtStart;
 
 			// Calculate the frequency of the refresh/window update.
-			double dtRefreshRate = Math.Round(1000d / t.Milliseconds, 2);
+			double dRefreshRate = Math.Round(1000d / t.Milliseconds, 2);
 
 			// Update the method execution time text block
 			string strFormat = "Method Execution Time:\t{0} ticks\t{1} milliseconds\t{2}Hz (refreshes per second)";
-			this.txtblkMethodExecutionTime.Text = String.Format(strFormat, t.Ticks, t.Milliseconds, dtRefreshRate);
+			this.txtblkMethodExecutionTime.Text = String.Format(strFormat, t.Ticks, t.Milliseconds, dRefreshRate);
 
 			// Add the current refresh rate to the list of refresh rates for
 			// statistics.
-			this.lstMethodExecutionTimes.Add(dtRefreshRate);
+			this.lstRefreshRates.Add(dRefreshRate);
 
 			// The list cannot be empty here because the current rate was just added, so Min,
 			// Average and Max always have data.
 			strFormat = "Method Execution Time:\tLow: {0}Hz\tAverage: {1}Hz\tHigh: {2}Hz";
 			this.txtblkMethodExecutionStatistics.Text = String.Format(strFormat,
-				Math.Round(lstMethodExecutionTimes.Min(), 2),
-				Math.Round(lstMethodExecutionTimes.Average(), 2),
-				Math.Round(lstMethodExecutionTimes.Max(), 2));
+				Math.Round(lstRefreshRates.Min(), 2),
+				Math.Round(lstRefreshRates.Average(), 2),
+				Math.Round(lstRefreshRates.Max(), 2));
 
 			// Update the method execution count text block
 			strFormat = "Method Execution Count:\t{0}";
