@@ -42,7 +42,7 @@ namespace Xam_Graph {
 
 			// Capture the start time of the method execution so we know
 			// how long this method takes to execute.
-			DateTime dtStart = DateTime.Now;
+			System.Diagnostics.Stopwatch swExecution = System.Diagnostics.Stopwatch.StartNew();
 
 			// Set the first series to null, then back to PopulateData() in
 			// order to make XamChart should refresh the data (in addition
@@ -54,14 +54,14 @@ namespace Xam_Graph {
 			this.xamChart1.Refresh();
 
 			// Calculate the execution time.
-			TimeSpan t = DateTime.Now - dtStart;
+			TimeSpan t = swExecution.Elapsed;
 
 			// Calculate the frequency of the refresh/window update.
-			double dRefreshRate = Math.Round(1000d / t.Milliseconds, 2);
+			double dRefreshRate = Math.Round(1000d / t.TotalMilliseconds, 2);
 
 			// Update the method execution time text block
 			string strFormat = "Method Execution Time:\t{0} ticks\t{1} milliseconds\t{2}Hz (refreshes per second)";
-			this.txtblkMethodExecutionTime.Text = String.Format(strFormat, t.Ticks, t.Milliseconds, dRefreshRate);
+			this.txtblkMethodExecutionTime.Text = String.Format(strFormat, t.Ticks, t.TotalMilliseconds, dRefreshRate);
 
 			// Add the current refresh rate to the list of refresh rates for
 			// statistics.
